@@ -21,7 +21,7 @@ public class ScriptTests {
 	string Played(params string[] commands) {
 		foreach (string command in commands)
 			Program.Send(audio, command);
-		return output.ToString().Replace("\r", "");
+		return output.ToString();
 	}
 
 	[Fact]
