@@ -7,7 +7,7 @@ public class AudioScript : MonoBehaviour {
 	StreetLightsClip,BarrelClip,woodenclip;
 	private AudioSource TreeSource,CarCollisonSource,bgMusicAudioSource,HouseCollisionSource,ContainerCollisionSource,
 	SignBoardSource,HydrantsSource,TrashCollisionSource,buttonClickSource,FenceCollisionSource,walkSource,runSource,
-	MailBoxSource,BrickWallCollisionSource,MetalFenceSource,StreetFenceSource,BarrelSource,woodenSource;
+	MailBoxSource,BrickWallCollisionSource,MetalFenceSource,StreetLightsSource,BarrelSource,woodenSource;
 
 	// Use this for initialization
 	void Start () {
@@ -33,7 +33,7 @@ public class AudioScript : MonoBehaviour {
 		FenceCollisionSource = getAudioSource(FenceCollisionClip,false,false,0.1f);
 		walkSource = getAudioSource(walkClip,false,false,0.1f);
 		MailBoxSource = getAudioSource(MailBoxClip,false,false,1f);
-		StreetFenceSource = getAudioSource(StreetLightsClip,false,false,1f);
+		StreetLightsSource = getAudioSource(StreetLightsClip,false,false,1f);
 		runSource = getAudioSource(runClip,false,false,0.1f);
 		BrickWallCollisionSource = getAudioSource(BrickWallCollisionClip,false,false,0.5f);
 		TreeSource = getAudioSource(TreeClip,false,false,1f);
@@ -91,7 +91,7 @@ public class AudioScript : MonoBehaviour {
 			}else if(animation == 13){
 					MetalFenceSource.Play();
 			}else if(animation == 14){
-				StreetFenceSource.Play();
+				StreetLightsSource.Play();
 			}else if(animation == 15){
 				BarrelSource.Play();
 			}else if(animation == 16){
